@@ -290,9 +290,8 @@ namespace ChinaCityCode
                     cityCodeDic.Add("呼伦贝尔", "Hulunbeier");
                     cityCodeDic.Add("江门", "Jiangmen");
                     cityCodeDic.Add("焦作", "Jiaozuo");
-                    cityCodeDic.Add("荆州", "Jinzhou");
+                    cityCodeDic.Add("荆州", "Jingzhou");
                     cityCodeDic.Add("济宁", "Jinin");
-                    // 荆州 and 锦州 both map to "Jinzhou". Uniqueness holds only for the Chinese keys.
                     cityCodeDic.Add("锦州", "Jinzhou");
                     cityCodeDic.Add("佳木斯", "Jiamusi");
                     cityCodeDic.Add("吉安", "Jian");
@@ -339,9 +338,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("南平", "Nanping");
                     cityCodeDic.Add("那曲", "Naqu");
                     cityCodeDic.Add("内江", "Neijiang");
-                    // The key is used exactly as written. A lookup succeeds only for this same
-                    // character sequence.
-                    cityCodeDic.Add("宁的", "Ninde");
+                    cityCodeDic.Add("宁德", "Ningde");
                     cityCodeDic.Add("怒江", "Nujiang");
                     cityCodeDic.Add("萍乡", "Pingxiang");
                     cityCodeDic.Add("盘锦", "Panjin");
@@ -455,9 +452,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("枣庄", "Zhaozhuang");
                     cityCodeDic.Add("张掖", "Zhangye");
                     cityCodeDic.Add("漳州", "Zhangzhou");
-                    // 湛江 and 镇江 both yield "Zhenjiang". A dictionary keyed by code would throw on
-                    // the second Add.
-                    cityCodeDic.Add("湛江", "Zhenjiang");
+                    cityCodeDic.Add("湛江", "Zhanjiang");
                     cityCodeDic.Add("肇庆", "Zhaoqing");
                     cityCodeDic.Add("昭通", "Zhaotong");
                     cityCodeDic.Add("中卫", "Zhongwei");
