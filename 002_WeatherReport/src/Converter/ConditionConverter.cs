@@ -69,11 +69,10 @@ namespace WeatherReport.Converter
                 case "Snow":
                     conditionString = "雪";
                     break;
-                // Any name not listed here, including null, is shown with the same text as Clear
-                // rather than passed through.
+                // Any name not listed here, including null, is passed through unchanged, as under
+                // other cultures.
                 default:
-                    conditionString = "晴";
-                    break;
+                    return value;
             }
             return conditionString;
         }

@@ -15,8 +15,10 @@ namespace WeatherReport.Converter
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
             string tmpString = value as string;
-            string start = tmpString.Substring(0, tmpString.IndexOf('-'));
-            string end = tmpString.Substring(tmpString.IndexOf('-') + 1);
+            // The separator is the first '-' after the first character, so a low below 0°F
+            // ("-4-20") keeps its sign.
+            string start = tmpString.Substring(0, tmpString.IndexOf('-', 1));
+            string end = tmpString.Substring(tmpString.IndexOf('-', 1) + 1);
             double start2 = (double.Parse(start) - 32) * 5 / 9;
             double end2 = (double.Parse(end) - 32) * 5 / 9;
             // Math.Round rounds halves to even. For example, 32.9°F gives 0.5 and shows as 0,
