@@ -24,9 +24,13 @@ namespace PhoneHost
             Interlocked.Increment(ref pending);
         }
 
+        /// <summary>
+        /// 操作可能在最后一个回调之后才完成 (如 WebClient 的 async void 下载), 所以也唤醒 Run
+        /// </summary>
         public override void OperationCompleted()
         {
             Interlocked.Decrement(ref pending);
+            callbacks.Add(() => { });
         }
 
         /// <summary>
