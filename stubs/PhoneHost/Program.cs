@@ -52,9 +52,9 @@ namespace PhoneHost
             {
                 uiThread.Run(action);
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                if (!Application.Current.RaiseUnhandledException(exception))
+                if (!Application.Current.RaiseUnhandledException())
                 {
                     throw;
                 }

@@ -38,9 +38,9 @@ namespace System.Windows
         /// <summary>
         /// 宿主用: 报告应用未处理的异常, 返回应用是否处理了它
         /// </summary>
-        public bool RaiseUnhandledException(Exception exception)
+        public bool RaiseUnhandledException()
         {
-            ApplicationUnhandledExceptionEventArgs e = new ApplicationUnhandledExceptionEventArgs(exception);
+            ApplicationUnhandledExceptionEventArgs e = new ApplicationUnhandledExceptionEventArgs();
             if (UnhandledException != null)
             {
                 UnhandledException(this, e);
@@ -51,13 +51,6 @@ namespace System.Windows
 
     public class ApplicationUnhandledExceptionEventArgs : EventArgs
     {
-        public ApplicationUnhandledExceptionEventArgs(Exception exception)
-        {
-            ExceptionObject = exception;
-        }
-
-        public Exception ExceptionObject { get; private set; }
-
         public bool Handled { get; set; }
     }
 
@@ -124,7 +117,7 @@ namespace System.Windows.Media.Imaging
             UriSource = uriSource;
         }
 
-        public Uri UriSource { get; set; }
+        public Uri UriSource { get; private set; }
     }
 }
 

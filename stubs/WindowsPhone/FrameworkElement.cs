@@ -172,12 +172,6 @@ namespace System.Windows
             owner.AddLogicalChild(item);
         }
 
-        protected override void RemoveItem(int index)
-        {
-            owner.RemoveLogicalChild(this[index]);
-            base.RemoveItem(index);
-        }
-
         protected override void ClearItems()
         {
             foreach (T item in this)

@@ -32,7 +32,7 @@ namespace Microsoft.Phone.Controls
             {
                 if (NavigationFailed != null)
                 {
-                    NavigationFailed(this, new NavigationFailedEventArgs(source));
+                    NavigationFailed(this, new NavigationFailedEventArgs());
                 }
                 return false;
             }
@@ -47,7 +47,7 @@ namespace Microsoft.Phone.Controls
             page.NavigationContext = new NavigationContext(queryString);
             Content = page;
             CurrentSource = source;
-            NavigationEventArgs e = new NavigationEventArgs(source);
+            NavigationEventArgs e = new NavigationEventArgs();
             if (Navigated != null)
             {
                 Navigated(this, e);
@@ -244,21 +244,9 @@ namespace System.Windows.Navigation
 
     public class NavigationEventArgs : EventArgs
     {
-        public NavigationEventArgs(Uri uri)
-        {
-            Uri = uri;
-        }
-
-        public Uri Uri { get; private set; }
     }
 
     public class NavigationFailedEventArgs : EventArgs
     {
-        public NavigationFailedEventArgs(Uri uri)
-        {
-            Uri = uri;
-        }
-
-        public Uri Uri { get; private set; }
     }
 }
