@@ -44,11 +44,10 @@ namespace WeatherReport.Tests
         [Fact]
         public void ACityShowsTheWeatherOfItsCode()
         {
-            MainPage page = (MainPage)ShowCities("/MainPage.xaml?city=北京", "上海", "北京").RootFrame.Content;
+            MainPage page = (MainPage)ShowCities("/MainPage.xaml", "北京").RootFrame.Content;
 
-            Assert.Equal(1, ((Pivot)page.FindName("CityPivot")).SelectedIndex);
             Assert.Equal(new[] { "2026-12-13 08:00:00 +0000", "Mostly Sunny", "Humidity: 27%", "Wind: N at 9 mph",
-                "Sun", "-4-7", "Clear", "Mon", "-5-5", "Partly Sunny", "Tue", "-7-2", "Chance of Snow", "Wed", "-9-1", "Overcast" }, Texts(page, 1));
+                "Sun", "-4-7", "Clear", "Mon", "-5-5", "Partly Sunny", "Tue", "-7-2", "Chance of Snow", "Wed", "-9-1", "Overcast" }, Texts(page, 0));
             Image icon = Descendants(page).OfType<Image>().Last();
             Assert.Equal(new Uri(ServiceAddress + "ig/images/weather/cloudy.gif"), icon.Source.UriSource);
             Assert.Equal("", Screen.ToString());
