@@ -35,7 +35,7 @@ namespace WeatherReport.Tests
 
             Assert.Equal(new[] { "上海", "北京" }, app.CityList);
             Assert.Equal(new[] { "上海", "北京" }, CityListManager.Load());
-            Assert.Equal("/MainPage.xaml?city=北京", app.RootFrame.CurrentSource.OriginalString);
+            Assert.Equal("/MainPage.xaml?city=%E5%8C%97%E4%BA%AC", app.RootFrame.CurrentSource.OriginalString);
             Pivot pivot = (Pivot)((MainPage)app.RootFrame.Content).FindName("CityPivot");
             Assert.Equal("北京", ((PivotItem)pivot.Items[pivot.SelectedIndex]).Header);
         }

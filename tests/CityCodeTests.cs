@@ -15,6 +15,9 @@ namespace WeatherReport.Tests
             Assert.NotEqual(CityCode.CityCodeDic["镇江"], CityCode.CityCodeDic["湛江"]);
             Assert.Equal("Jingzhou", CityCode.CityCodeDic["荆州"]);
             Assert.Equal("Ningde", CityCode.CityCodeDic["宁德"]);
+            // 代码是城市名称的拼音
+            Assert.Equal(new[] { "Tianjin", "Wulumuqi", "Tulufan", "Aba", "Daxinganling", "Jining", "Jingmen", "Linyi", "Shangrao", "Wenshan", "Xinzhou", "Zaozhuang", "Kashi", "Rikaze", "Yueqing", "Bayannaoer", "Luan" },
+                new[] { "天津", "乌鲁木齐", "吐鲁番", "阿坝", "大兴安岭", "济宁", "荆门", "临沂", "上饶", "文山", "忻州", "枣庄", "喀什", "日喀则", "乐清", "巴彦淖尔", "六安" }.Select(name => CityCode.CityCodeDic[name]));
             Assert.False(CityCode.CityCodeDic.ContainsKey(" 北京"));
         }
 

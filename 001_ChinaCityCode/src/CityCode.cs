@@ -79,7 +79,7 @@ namespace ChinaCityCode
                     // guaranteed to follow insertion order. Callers needing a stable order for
                     // CityList should sort it themselves.
                     cityCodeDic.Add("北京", "Beijing");
-                    cityCodeDic.Add("天津", "Tianjing");
+                    cityCodeDic.Add("天津", "Tianjin");
                     cityCodeDic.Add("上海", "Shanghai");
                     cityCodeDic.Add("重庆", "Chongqing");
                     cityCodeDic.Add("香港", "Xianggang");
@@ -105,8 +105,8 @@ namespace ChinaCityCode
                     // Entries from here on are not in alphabetical order or under a region
                     // heading. New names must be checked against the whole table for duplicates
                     // before adding.
-                    cityCodeDic.Add("乌鲁木齐", "Wulumuti");
-                    cityCodeDic.Add("吐鲁番", "Tulubo");
+                    cityCodeDic.Add("乌鲁木齐", "Wulumuqi");
+                    cityCodeDic.Add("吐鲁番", "Tulufan");
                     cityCodeDic.Add("和田", "Hetian");
                     cityCodeDic.Add("拉萨", "Lasa");
                     cityCodeDic.Add("兰州", "Lanzhou");
@@ -175,7 +175,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("临安", "Linan");
                     cityCodeDic.Add("温州", "Wenzhou");
                     cityCodeDic.Add("余姚", "Yuyao");
-                    cityCodeDic.Add("乐清", "Leqing");
+                    cityCodeDic.Add("乐清", "Yueqing");
                     cityCodeDic.Add("嘉兴", "Jiaxing");
                     cityCodeDic.Add("海宁", "Haining");
                     cityCodeDic.Add("绍兴", "Shaoxing");
@@ -198,7 +198,7 @@ namespace ChinaCityCode
                     // hold some of these names. Search the whole method before inserting a new
                     // key.
                     cityCodeDic.Add("鞍山", "Anshan");
-                    cityCodeDic.Add("阿坝", "Abei");
+                    cityCodeDic.Add("阿坝", "Aba");
                     cityCodeDic.Add("阿克苏", "Akesu");
                     cityCodeDic.Add("阿拉善", "Alashan");
                     cityCodeDic.Add("阿勒泰", "Aletai");
@@ -211,7 +211,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("白山", "Baishan");
                     cityCodeDic.Add("白银", "Baiyin");
                     cityCodeDic.Add("宝山", "Baoshan");
-                    cityCodeDic.Add("巴彦淖尔", "Bayannier");
+                    cityCodeDic.Add("巴彦淖尔", "Bayannaoer");
                     cityCodeDic.Add("巴中", "Bazhong");
                     cityCodeDic.Add("巴州", "Bazhou");
                     cityCodeDic.Add("北海", "Beihai");
@@ -240,7 +240,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("东莞", "Dongguan");
                     cityCodeDic.Add("东营", "Dongying");
                     cityCodeDic.Add("丹东", "Dandong");
-                    cityCodeDic.Add("大兴安岭", "Daxinganlin");
+                    cityCodeDic.Add("大兴安岭", "Daxinganling");
                     cityCodeDic.Add("达州", "Dazhou");
                     cityCodeDic.Add("德宏", "Dehong");
                     cityCodeDic.Add("德阳", "Deyang");
@@ -291,7 +291,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("江门", "Jiangmen");
                     cityCodeDic.Add("焦作", "Jiaozuo");
                     cityCodeDic.Add("荆州", "Jingzhou");
-                    cityCodeDic.Add("济宁", "Jinin");
+                    cityCodeDic.Add("济宁", "Jining");
                     cityCodeDic.Add("锦州", "Jinzhou");
                     cityCodeDic.Add("佳木斯", "Jiamusi");
                     cityCodeDic.Add("吉安", "Jian");
@@ -299,18 +299,18 @@ namespace ChinaCityCode
                     cityCodeDic.Add("揭阳", "Jieyang");
                     cityCodeDic.Add("晋城", "Jincheng");
                     cityCodeDic.Add("景德镇", "Jingdezhen");
-                    cityCodeDic.Add("荆门", "Jinmen");
+                    cityCodeDic.Add("荆门", "Jingmen");
                     cityCodeDic.Add("晋中", "Jinzhong");
                     cityCodeDic.Add("酒泉", "Jiuquan");
                     cityCodeDic.Add("鸡西", "Jixi");
                     cityCodeDic.Add("济源", "Jiyuan");
-                    cityCodeDic.Add("喀什", "Keshi");
+                    cityCodeDic.Add("喀什", "Kashi");
                     cityCodeDic.Add("克拉玛依", "Kelamayi");
                     cityCodeDic.Add("克州", "Kezhou");
                     cityCodeDic.Add("廊坊", "Langfang");
                     cityCodeDic.Add("聊城", "Liaocheng");
                     cityCodeDic.Add("临汾", "Linfen");
-                    cityCodeDic.Add("临沂", "Linxi");
+                    cityCodeDic.Add("临沂", "Linyi");
                     cityCodeDic.Add("来宾", "Laibin");
                     cityCodeDic.Add("莱芜", "Laiwu");
                     cityCodeDic.Add("凉山", "Liangshan");
@@ -320,7 +320,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("临夏", "Linxia");
                     cityCodeDic.Add("林芝", "Linzhi");
                     cityCodeDic.Add("丽水", "Lishui");
-                    cityCodeDic.Add("六安", "Liuan");
+                    cityCodeDic.Add("六安", "Luan");
                     cityCodeDic.Add("六盘水", "Liupanshui");
                     cityCodeDic.Add("陇南", "Longnan");
                     cityCodeDic.Add("龙岩", "Longyan");
@@ -358,14 +358,14 @@ namespace ChinaCityCode
                     cityCodeDic.Add("七台河", "Qitaihe");
                     cityCodeDic.Add("曲靖", "Qujing");
                     cityCodeDic.Add("衢州", "Quzhou");
-                    cityCodeDic.Add("日喀则", "Rikeze");
+                    cityCodeDic.Add("日喀则", "Rikaze");
                     cityCodeDic.Add("顺德", "Shunde");
                     cityCodeDic.Add("三门峡", "Sanmenxia");
                     cityCodeDic.Add("三明", "Sanming");
                     cityCodeDic.Add("三峡", "Sanxia");
                     cityCodeDic.Add("三亚", "Sanya");
                     cityCodeDic.Add("商洛", "Shangluo");
-                    cityCodeDic.Add("上饶", "Shangyao");
+                    cityCodeDic.Add("上饶", "Shangrao");
                     cityCodeDic.Add("山南", "Shannan");
                     cityCodeDic.Add("汕头", "Shantou");
                     cityCodeDic.Add("汕尾", "Shanwei");
@@ -398,7 +398,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("铜仁", "Tongren");
                     cityCodeDic.Add("潍坊", "Weifang");
                     cityCodeDic.Add("渭南", "Weinan");
-                    cityCodeDic.Add("文山", "Wenshang");
+                    cityCodeDic.Add("文山", "Wenshan");
                     cityCodeDic.Add("乌海", "Wuhai");
                     cityCodeDic.Add("乌兰察布", "Wulanchabu");
                     cityCodeDic.Add("武威", "Wuwei");
@@ -417,7 +417,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("新乡", "Xinxiang");
                     cityCodeDic.Add("信阳", "Xinyang");
                     cityCodeDic.Add("新余", "Xinyu");
-                    cityCodeDic.Add("忻州", "Xizhou");
+                    cityCodeDic.Add("忻州", "Xinzhou");
                     cityCodeDic.Add("西双版纳", "Xishuangbanna");
                     cityCodeDic.Add("宣城", "Xuancheng");
                     cityCodeDic.Add("许昌", "Xuchang");
@@ -449,7 +449,7 @@ namespace ChinaCityCode
                     cityCodeDic.Add("株洲", "Zhuzhou");
                     cityCodeDic.Add("淄博", "Zibo");
                     cityCodeDic.Add("遵义", "Zunyi");
-                    cityCodeDic.Add("枣庄", "Zhaozhuang");
+                    cityCodeDic.Add("枣庄", "Zaozhuang");
                     cityCodeDic.Add("张掖", "Zhangye");
                     cityCodeDic.Add("漳州", "Zhangzhou");
                     cityCodeDic.Add("湛江", "Zhanjiang");

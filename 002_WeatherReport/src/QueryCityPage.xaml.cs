@@ -49,7 +49,7 @@ namespace WeatherReport
             //存储城市名称到独立的存储空间
             CityListManager.Save((App.Current as App).CityList);
             //导航到天气页面
-            this.NavigationService.Navigate(new Uri(string.Format("/MainPage.xaml?city={0}", CityNameTextBox.Text), UriKind.Relative));
+            this.NavigationService.Navigate(new Uri(string.Format("/MainPage.xaml?city={0}", Uri.EscapeDataString(CityNameTextBox.Text)), UriKind.Relative));
         }
 
         /// <summary>
