@@ -14,17 +14,16 @@ namespace WeatherReport.Converter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            string tmpString = value as string;
+            string temperature = value as string;
             // The separator is the first '-' after the first character, so a low below 0°F
             // ("-4-20") keeps its sign.
-            string start = tmpString.Substring(0, tmpString.IndexOf('-', 1));
-            string end = tmpString.Substring(tmpString.IndexOf('-', 1) + 1);
-            double start2 = (double.Parse(start) - 32) * 5 / 9;
-            double end2 = (double.Parse(end) - 32) * 5 / 9;
+            string start = temperature.Substring(0, temperature.IndexOf('-', 1));
+            string end = temperature.Substring(temperature.IndexOf('-', 1) + 1);
+            double startCelsius = (double.Parse(start) - 32) * 5 / 9;
+            double endCelsius = (double.Parse(end) - 32) * 5 / 9;
             // Math.Round rounds halves to even. For example, 32.9°F gives 0.5 and shows as 0,
             // while 33°F gives 0.56 and shows as 1.
-            string result = string.Format("{0}-{1}", Math.Round(start2), Math.Round(end2));
-            return result;
+            return string.Format("{0}-{1}", Math.Round(startCelsius), Math.Round(endCelsius));
         }
 
 
