@@ -18,8 +18,8 @@ namespace WeatherReport.Converter
         {
             // The thread's culture decides this, not the culture argument, so only a Simplified
             // Chinese phone setting changes the output.
-            CultureInfo cur = Thread.CurrentThread.CurrentCulture;
-            if (cur.Name != "zh-CN")
+            CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
+            if (currentCulture.Name != "zh-CN")
             {
                 return value;
             }
