@@ -30,8 +30,7 @@ namespace WeatherReport
             if (string.IsNullOrEmpty(CityNameTextBox.Text))
             {
                 // Empty text is rejected, but whitespace-only text gets through.
-                string prompt = Resource.CityNamePrompt;
-                MessageBox.Show(prompt);
+                MessageBox.Show(Resource.CityNamePrompt);
                 return;
             }
             //判断记录中是否有和输入字符串的城市
@@ -39,8 +38,7 @@ namespace WeatherReport
             {
                 // Contains compares exact strings, so names differing only in case or spacing
                 // count as new cities.
-                string prompt = Resource.CityExistPrompt;
-                MessageBox.Show(prompt);
+                MessageBox.Show(Resource.CityExistPrompt);
                 return;
             }
 
